@@ -348,8 +348,6 @@ public class addZombieScript : MonoBehaviour {
 		
 		//UI
 		Application.runInBackground = true; //make the builded version fonctionnal in background
-		// The object survives scene loads, so its coroutines and state carry over.
-		DontDestroyOnLoad(this.transform.gameObject); //le Script ne sera pas détruit en chargent un Scene = ligne necessaire pour crée un script persistant
 		this.audio.clip = audioClick;
 
 		//UPGRADE
@@ -1543,8 +1541,7 @@ public class addZombieScript : MonoBehaviour {
 			GUI.skin = skinReset;
 			if(GUI.Button (new Rect (270, 350, 200, 50), new GUIContent("YES", "shopButton"))) { //TEXT
 				this.audio.Play();
-				// This erases all saved keys, then reloads the scene. Because of
-				// DontDestroyOnLoad, this object itself is kept.
+				// This erases all saved keys, then reloads the scene.
 				PlayerPrefs.DeleteAll();
 				Application.LoadLevel("game01");
 			}
