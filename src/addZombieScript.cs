@@ -522,9 +522,6 @@ public class addZombieScript : MonoBehaviour {
 		// PlayerPrefsX.GetBool returns false when the key is missing. A first run therefore keeps
 		// the defaults set above.
 		initialStep = PlayerPrefsX.GetBool("initialStepPref");//La première fois que l'utilisateur clic sur le globe, le shop & autre va apparaître car mis à False à l'initialisation.
-		// The load writes over the default arrays by index. It must run after they are filled, or
-		// the indexed writes fail.
-		if(initialStep == boolThis){PlayerPreferenceLoad();} //ATTENTION : LA FONCTION DOIT TOUJOURS ETRE EN DESSOUS DE TOUTES LES INITIALISATIONS !
 		
 		startedDate = System.DateTime.Now.ToString("dd/MM/yyyy");
 		Debug.Log("Started today at ; " + System.DateTime.Now);
@@ -562,6 +559,9 @@ public class addZombieScript : MonoBehaviour {
 										"'' You take the blue pill - the story ends, you wake up in your bed and\n\nbelieve whatever you want to believe . You take the red pill - you stay in\n\nWonderland and I show you how deep the rabbit-hole goes . ''"
 										);
 		nbrShop = shopNameArray.length;
+		// The load writes over the default arrays by index. It must run after they are filled, or
+		// the indexed writes fail.
+		if(initialStep == boolThis){PlayerPreferenceLoad();} //ATTENTION : LA FONCTION DOIT TOUJOURS ETRE EN DESSOUS DE TOUTES LES INITIALISATIONS !
 		
 		//SPRITES PREFAB
 		tempMasterSpriteCloneLeft = Instantiate(masterSpritePrefabLeft) as GameObject;
