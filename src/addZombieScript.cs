@@ -709,7 +709,7 @@ public class addZombieScript : MonoBehaviour {
 		if((bool)upgradeBought[4] == true) randomPopHumanValue2 = 2500;
 		if((bool)upgradeBought[11] == true) randomPopHumanValue2 = 1000;
 		if((bool)upgradeBought[13] == true) randomPopHumanValue2 = 500;
-		if((bool)upgradeBought[16] == true) randomPopHumanValue2 = 250;
+		if((bool)upgradeBought[17] == true) randomPopHumanValue2 = 250;
 		if((bool)upgradeBought[19] == true) randomPopHumanValue2 = 100;
 		// Random.Range on ints excludes the upper bound. With the lower bound at 0, a result of 1
 		// comes up about once in randomPopHumanValue2 draws, for example once in 5000. The later
