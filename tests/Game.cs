@@ -41,7 +41,7 @@ public sealed class Game : IDisposable
   // Shows the frame of the game's next one-a-second tick: sprites it pops have no clip yet ("-").
   public string ShowTick()
   {
-    while (Engine.frames % 60 != 0) Run("wait 0.01");
+    do Run("wait 0.01"); while (Engine.frames % 60 != 0);
     return Show();
   }
 

@@ -38,6 +38,7 @@ public class JobTests
     var screen = game.Run("show", "show");
     Assert.Contains("label \"1\" 53,18", screen);
     Assert.Matches("sprite ZombieAnimatedSprite\\(Clone\\) Zombie 31[7-9],25[1-3]", screen);
+    game.ClickGlobe(9);
     game.Run("wait 12");
     Assert.Equal(0, game.Zombies());
   }
@@ -74,7 +75,6 @@ public class JobTests
     game.ClickGlobe(50);
     game.Run("click 901 156");
     var count = Game.CountIn(game.ShowTick());
-    game.Run("wait 0.01");
     var screen = game.ShowTick();
     Assert.Equal(count + 1, Game.CountIn(screen));
     Assert.Equal(1, Game.Popped(screen));
@@ -248,15 +248,17 @@ public class JobTests
     Assert.Equal(2, game.Count());
     screen = game.Run("move 27 28", "wait 17", "show");
     Assert.Contains("X2 MULTIPLIER", screen);
-    screen = game.Run("wait 17", "show");
+    game.ClickGlobe(1);
+    Assert.Equal(4, game.Count());
+    screen = game.Run("move 27 28", "wait 17", "show");
     Assert.Contains("label \"X4 MULTIPLIER\" 710,520 colour 128,0,0,255", screen);
     game.ClickGlobe(1);
-    Assert.Equal(6, game.Count());
+    Assert.Equal(8, game.Count());
     screen = game.Run("move 500 400", "show");
     Assert.DoesNotContain("MULTIPLIER", screen);
     Assert.DoesNotContain("whiteZombie", screen);
     game.ClickGlobe(1);
-    Assert.Equal(7, game.Count());
+    Assert.Equal(9, game.Count());
   }
 
   [Fact]
