@@ -70,7 +70,7 @@ namespace Player
     static string Show()
     {
       var o = new StringBuilder();
-      o.AppendLine("scene " + Engine.sceneName + " time " + Time.time.ToString("0.00"));
+      o.AppendLine("scene " + Engine.sceneName + " time " + ((Engine.frames - 1) / 60f).ToString("0.00"));
       foreach (var item in GUI.screen)
       {
         if (item.color.a <= 0 || item.kind is "label" or "box" && item.image == null && item.text == "") continue;

@@ -39,7 +39,6 @@ namespace UnityEngine
   {
     public float x, y, width, height;
     public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
-    public Vector2 position => new Vector2(x, y);
     public float xMax => x + width;
     public float yMax => y + height;
     public bool Contains(Vector2 p) => p.x >= x && p.x < xMax && p.y >= y && p.y < yMax;
@@ -62,7 +61,6 @@ namespace UnityEngine
     public static bool operator !=(Color p, Color q) => !(p == q);
     public override bool Equals(object o) => o is Color c && this == c;
     public override int GetHashCode() => (r, g, b, a).GetHashCode();
-    public override string ToString() => (Color32)this + "";
     public static implicit operator Color(Color32 c) => new Color(c.r / 255f, c.g / 255f, c.b / 255f, c.a / 255f);
   }
 

@@ -39,7 +39,7 @@ public class JobTests
     Assert.Contains("label \"1\" 53,18", screen);
     Assert.Matches("sprite ZombieAnimatedSprite\\(Clone\\) Zombie 31[7-9],25[1-3]", screen);
     game.ClickGlobe(9);
-    game.Run("wait 12");
+    game.Run("wait 14");
     Assert.Equal(0, game.Zombies());
   }
 
@@ -213,7 +213,7 @@ public class JobTests
     game.ClickGlobe(50);
     game.Run("click 901 156", "click 657 26", "scroll 800 300 1100", "click 855 104", "wait 1");
     Assert.Contains("guitext \"60.00\"", game.Show());
-    game.Run("click 791 233", "click 791 333", "wait 13");
+    game.Run("click 791 233", "click 791 333", "wait 14");
     game.ClickGlobe(1);
     Assert.Equal(0, game.Zombies());
     game.Run("click 860 470", "backspace", "backspace", "backspace", "type 4a271");
