@@ -79,8 +79,6 @@ namespace UnityEngine
 
     static List<MonoBehaviour> Behaviours() => scene.SelectMany(go => go.components.OfType<MonoBehaviour>()).ToList();
 
-    static bool Live(MonoBehaviour b) => b && b.gameObject;
-
     // One frame: input; Start for new behaviours; Update; due coroutines; OnGUI; destroys; a
     // requested scene load.
     public static void Frame()
@@ -94,11 +92,11 @@ namespace UnityEngine
         b.started = true;
         if (Send(b, "Start") is IEnumerator routine) b.StartCoroutine(routine);
       }
-      foreach (var b in Behaviours().Where(b => b.started && b.enabled && Live(b))) Send(b, "Update");
+      foreach (var b in Behaviours().Where(b => b.started && b.enabled)) Send(b, "Update");
       foreach (var c in coroutines.ToList())
-        if (c.frame < frames && Time.time + 1e-4 >= c.due && Live(c.owner)) Step(c);
+        if (c.frame < frames && Time.time + 1e-4 >= c.due) Step(c);
       GUI.BeginFrame();
-      foreach (var b in Behaviours().Where(b => b.started && b.enabled && Live(b)))
+      foreach (var b in Behaviours().Where(b => b.started && b.enabled))
       {
         GUI.BeginCall();
         Send(b, "OnGUI");
