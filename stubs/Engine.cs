@@ -36,8 +36,8 @@ namespace UnityEngine
 
     public static void Reset(string prefsFile)
     {
-      foreach (var go in scene) go.destroyed = true;
-      scene.Clear(); coroutines.Clear(); doomed.Clear(); builders.Clear();
+      foreach (var go in scene.ToList()) Kill(go);
+      doomed.Clear(); builders.Clear();
       sounds.Clear(); evals.Clear(); logs.Clear();
       frames = 0; levelToLoad = null; sceneName = null;
       mouse = Vector2.zero; button = buttonBefore = backspace = false; wheel = 0; typed = '\0'; keys.Clear();
@@ -51,8 +51,6 @@ namespace UnityEngine
     public static void Load(string name)
     {
       foreach (var go in scene.ToList()) Kill(go);
-      scene.Clear();
-      coroutines.Clear();
       sceneName = name;
       builders[name]();
     }

@@ -89,12 +89,15 @@ namespace UnityEngine
       if (Engine.buttonUp) hot = null;
     }
 
-    static Rect Clip => views.Count > 0 ? views.Peek().clip : new Rect(0, 0, Screen.width, Screen.height);
+    // The innermost open scroll view: its clip on the screen and its content's offset; else the screen.
+    static (Rect clip, float dx, float dy) Top => views.Count > 0 ? views.Peek() : (new Rect(0, 0, Screen.width, Screen.height), 0f, 0f);
+
+    static Rect Clip => Top.clip;
 
     // From GUI pixels inside the open scroll views to screen pixels.
     static Rect Place(Rect r)
     {
-      var (_, dx, dy) = views.Count > 0 ? views.Peek() : (default, 0f, 0f);
+      var (_, dx, dy) = Top;
       return new Rect((r.x + dx) * matrix.m00 + matrix.m03, (r.y + dy) * matrix.m11 + matrix.m13, r.width * matrix.m00, r.height * matrix.m11);
     }
 
@@ -201,7 +204,7 @@ namespace UnityEngine
       var c = Clip;
       float x0 = Math.Max(p.x, c.x), y0 = Math.Max(p.y, c.y);
       var clip = new Rect(x0, y0, Math.Max(0, Math.Min(p.xMax, c.xMax) - x0), Math.Max(0, Math.Min(p.yMax, c.yMax) - y0));
-      var (_, dx, dy) = views.Count > 0 ? views.Peek() : (default, 0f, 0f);
+      var (_, dx, dy) = Top;
       views.Push((clip, dx + position.x - view.x - scroll.x, dy + position.y - view.y - scroll.y));
       return scroll;
     }
