@@ -183,6 +183,7 @@ public class JobTests
     game.Run("click 800 450");
     Assert.Equal("10", PlayerPrefs.GetString("generalCounterPref"));
     Assert.DoesNotContain("Game Saved !", game.Run("wait 2", "show"));
+    PlayerPrefs.SetString("startedDatePref", "01/02/2020");
     using var next = new Game(game.Prefs);
     var screen = next.Run("show", "show");
     Assert.Contains("label \"OWN : 1\" 656,182", screen);
@@ -190,6 +191,7 @@ public class JobTests
     var count = next.Count();
     next.Run("wait 60");
     Assert.Equal(count + 60, double.Parse(PlayerPrefs.GetString("generalCounterPref")));
+    Assert.Contains("\"- game started - \\n\\n01/02/2020\"", next.Run("click 657 26", "scroll 800 300 550", "show"));
   }
 
   [Fact]
