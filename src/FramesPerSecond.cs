@@ -19,10 +19,10 @@ public class FramesPerSecond : MonoBehaviour
 
   public virtual void Start()
   {
-    if (!((UnityEngine.Object) ((Component) this).guiText))
+    if (!this.guiText)
     {
-      MonoBehaviour.print((object) "FramesPerSecond needs a GUIText component!");
-      ((Behaviour) this).enabled = false;
+      MonoBehaviour.print("FramesPerSecond needs a GUIText component!");
+      this.enabled = false;
     }
     else
       this.timeleft = this.updateInterval;
@@ -34,9 +34,9 @@ public class FramesPerSecond : MonoBehaviour
     // Per-frame rate scaled by timeScale, so a paused game (timeScale 0) adds 0 to the average.
     this.accum += Time.timeScale / Time.deltaTime;
     ++this.frames;
-    if ((double) this.timeleft > 0.0)
+    if (this.timeleft > 0.0f)
       return;
-    ((Component) this).guiText.text = string.Empty + (this.accum / (float) this.frames).ToString("f2");
+    this.guiText.text = (this.accum / this.frames).ToString("f2");
     this.timeleft = this.updateInterval;
     this.accum = 0.0f;
     this.frames = 0;

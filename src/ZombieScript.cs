@@ -10,31 +10,29 @@ public class ZombieScript : MonoBehaviour
 
   public virtual void Start()
   {
-    this.ZombieAnimatedSprite = (tk2dSpriteAnimator) ((Component) this).GetComponent(typeof (tk2dSpriteAnimator));
+    this.ZombieAnimatedSprite = (tk2dSpriteAnimator) this.GetComponent(typeof (tk2dSpriteAnimator));
     this.ZombieAnimatedSprite.Play("Zombie");
     // 1.01 upper bound lets 1 be reached; a negative x flips the sprite to face left.
     this.xTranslate = Random.Range(-1f, 1.01f);
     this.yTranslate = Random.Range(-1f, 1.01f);
-    if ((double) this.xTranslate >= 0.0)
+    if (this.xTranslate >= 0.0f)
       return;
-    int num = -1;
-    Vector3 localScale = ((Component) this).transform.localScale;
-    float num1 = (float) num;
-    localScale.x = num1;
-    ((Component) this).transform.localScale = localScale;
+    Vector3 localScale = this.transform.localScale;
+    localScale.x = -1f;
+    this.transform.localScale = localScale;
   }
 
   public virtual void Update()
   {
-    ((Component) this).transform.Translate(new Vector3(this.xTranslate, this.yTranslate, 0.0f).normalized * Time.deltaTime);
+    this.transform.Translate(new Vector3(this.xTranslate, this.yTranslate, 0.0f).normalized * Time.deltaTime);
     // Same bounds as the humans: a zombie at or past x ±8.5 or y ±5.5 is destroyed at once.
-    if ((double) ((Component) this).transform.position.x < 8.5 && (double) ((Component) this).transform.position.x > -8.5 && (double) ((Component) this).transform.position.y < 5.5 && (double) ((Component) this).transform.position.y > -5.5)
+    if (this.transform.position.x < 8.5f && this.transform.position.x > -8.5f && this.transform.position.y < 5.5f && this.transform.position.y > -5.5f)
       return;
-    Object.Destroy((Object) ((Component) this).gameObject);
+    Object.Destroy(this.gameObject);
   }
 
   public virtual void Main()
   {
-    this.sprite = (tk2dSprite) ((Component) this).GetComponent(typeof (tk2dSprite));
+    this.sprite = (tk2dSprite) this.GetComponent(typeof (tk2dSprite));
   }
 }
