@@ -23,11 +23,10 @@ public class whiteZombieScript : MonoBehaviour
 	{
 		// Passing x = 8.3 wraps the walker to x = -8.3 and counts one crossing; the counter is
 		// static, so every walker shares it.
-		if(!(transform.position.x <= 8.3f)) 
+		if(!(transform.position.x <= screenBeginingX)) 
 		{
-			float temp = -screenBeginingX;
 			Vector3 position = transform.position;
-			position.x = temp;
+			position.x = -screenBeginingX;
 			transform.position = position;
 			numberOfTurnsCounter++;
 			
