@@ -344,8 +344,6 @@ public class addZombieScript : MonoBehaviour {
 
 	void Awake(){
 		
-		bool boolThis = true;
-		
 		//UI
 		Application.runInBackground = true; //make the builded version fonctionnal in background
 		this.audio.clip = audioClick;
@@ -561,7 +559,7 @@ public class addZombieScript : MonoBehaviour {
 		nbrShop = shopNameArray.length;
 		// The load writes over the default arrays by index. It must run after they are filled, or
 		// the indexed writes fail.
-		if(initialStep == boolThis){PlayerPreferenceLoad();} //ATTENTION : LA FONCTION DOIT TOUJOURS ETRE EN DESSOUS DE TOUTES LES INITIALISATIONS !
+		if(initialStep == true){PlayerPreferenceLoad();} //ATTENTION : LA FONCTION DOIT TOUJOURS ETRE EN DESSOUS DE TOUTES LES INITIALISATIONS !
 		
 		//SPRITES PREFAB
 		tempMasterSpriteCloneLeft = Instantiate(masterSpritePrefabLeft) as GameObject;
@@ -606,9 +604,8 @@ public class addZombieScript : MonoBehaviour {
 	}
 
 	public IEnumerator waitForsave () {
-		bool boolean = true;
 		ifSaved = true;
-		if(ifSaved == boolean){
+		if(ifSaved == true){
 			yield return new WaitForSeconds (2);
 			ifSaved = false;
 		}
@@ -624,10 +621,9 @@ public class addZombieScript : MonoBehaviour {
 	}
 
 	public IEnumerator Autosave () {
-		bool boolean = true;
 		while (true) {
 			yield return new WaitForSeconds (60);
-			if(toggleBool == boolean) SavePlayerPrefs();
+			if(toggleBool == true) SavePlayerPrefs();
 		}
 	}
 
@@ -636,7 +632,6 @@ public class addZombieScript : MonoBehaviour {
 	/// two play clocks, and reapplies the upgrade effects to valueCounterArray.
 	/// </summary>
 	public IEnumerator everySecond () {
-		bool boolean = true;
 		while (true) {
 			yield return new WaitForSeconds (1);
 			generalCounter += zombiePerSecond;
@@ -671,7 +666,7 @@ public class addZombieScript : MonoBehaviour {
 				hourR = 0;
 			}
 			//POP
-			if(toggleBoolShowOnPop == boolean) popZombiesByOwnedShop (); //fonctionne sous-condition que le IF soit TRUE ;)
+			if(toggleBoolShowOnPop == true) popZombiesByOwnedShop (); //fonctionne sous-condition que le IF soit TRUE ;)
 			//Human Pop UPGRADE
 			if((bool)upgradeBought[0] == true) PopHuman();
 			//+999 MorpheusPill UPGRADE
@@ -792,8 +787,7 @@ public class addZombieScript : MonoBehaviour {
 	
 	//RESET SOFT/HARD//
 	public void ResetSoft(){
-		bool boolean = true;
-		if(@bool == boolean){
+		if(@bool == true){
 			actualLevel += 1;
 			nextLevel += 1;
 			// Halving x doubles the zombies needed to fill the bar at the next level.
@@ -826,9 +820,6 @@ public class addZombieScript : MonoBehaviour {
 	/// string means the key is missing and is read as 0.
 	/// </summary>
 	public void PlayerPreferenceLoad(){
-		//VALUE RANDOM
-		int tempRandomValue = PlayerPrefs.GetInt("randomValue");
-		
 		//INCREMENT
 		generalCounterTemp = PlayerPrefs.GetString("generalCounterPref");
 		if (generalCounterTemp == string.Empty) generalCounterTemp = "0";
@@ -1003,12 +994,12 @@ public class addZombieScript : MonoBehaviour {
 		PlayerPrefsX.SetBool("resetBoolPref", resetBool);
 		
 		//OWNED
-		int minCapacity = 0;
+		int minOwn = 0;
 		double minPrice = 0;
 		for (int i = 0; i < nbrShop; i++) {
 			// ownArray holds boxed ints, so the cast must stay (int).
-			minCapacity = (int)ownArray[i];
-			PlayerPrefs.SetInt("ownArray"+i, minCapacity);
+			minOwn = (int)ownArray[i];
+			PlayerPrefs.SetInt("ownArray"+i, minOwn);
 			minPrice = System.Convert.ToDouble(priceArray[i]);
 			// F0 writes a whole number with no decimals, so any fraction of a price is dropped in
 			// storage.
@@ -1039,13 +1030,11 @@ public class addZombieScript : MonoBehaviour {
 		
 	public void OnGUI(){
 		
-		bool boolean = true;
-		
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
 		GUI.depth = 1;
 		
 		//SAVING TEXT LABEL
-		if(ifSaved == boolean) GUI.Label (new Rect (10, 485, 150, 100), "Game Saved !", myOptions);
+		if(ifSaved == true) GUI.Label (new Rect (10, 485, 150, 100), "Game Saved !", myOptions);
 		
 		//FILTERAGE
 		char c = Event.current.character;
@@ -1067,7 +1056,6 @@ public class addZombieScript : MonoBehaviour {
 		int totalOwn = 0;
 		int minOwn = 0;
 		int minValueCounter = 0;
-		double minPrice = 0;
 		double minZombiePerSecond = 0;
 		zombiePerSecond = 0;
 		//FOR EACH SHOPS
@@ -1093,7 +1081,7 @@ public class addZombieScript : MonoBehaviour {
 		GUI.skin = skinShop;
 		scrollPositionShop = GUI.BeginScrollView (new Rect (646 + positionementShop, 52, 308, 448), scrollPositionShop, new Rect(0 + positionementShop, 0, 200, scrollContentHeightShop));
 		//BOUCLE FOR
-		int i2 = 0;
+		int shopsShown = 0;
 		string tempName = string.Empty;
 		string tempIsHovered = string.Empty;
 		bool tempIsReached = false;
@@ -1136,17 +1124,16 @@ public class addZombieScript : MonoBehaviour {
 					}
 				}
 				//NBR SHOP SHOWN!
-				i2 += 1;
+				shopsShown += 1;
 			}
 			// This runs inside the loop, so only the last iteration counts. The view becomes
 			// scrollable only when more than 3 shops are shown, at 150 pixels each.
 			scrollContentHeightShop = 0;
-			if (i2 - 1 >= 3) scrollContentHeightShop = i2 * 150;
+			if (shopsShown - 1 >= 3) scrollContentHeightShop = shopsShown * 150;
 		}
 		GUI.EndScrollView();
 		
-		bool tempIsReachedArray = (bool)isReachedArray[3];
-		if(gameHasStarded == true && tempIsReachedArray == true){
+		if(gameHasStarded == true && (bool)isReachedArray[3] == true){
 			GUI.Box (new Rect (939 + positionementShop, 52, 16, 448), new GUIContent(string.Empty, "shopButton"));
 		}
 
@@ -1306,7 +1293,7 @@ public class addZombieScript : MonoBehaviour {
 		GUI.Box (new Rect (200, 43 + options270, 18, 18), new GUIContent(string.Empty, "shopButton"), myBox);
 		// While the save label shows, the button only plays a sound, which stops saves from
 		// repeating.
-		if(ifSaved == boolean){ //WAIT
+		if(ifSaved == true){ //WAIT
 			if(GUI.Button (new Rect (0, 110 + options270, 308, 40), new GUIContent("save", "shopButton"), myOptionsBtn)){
 				this.audio.Play();
 			}
@@ -1334,7 +1321,7 @@ public class addZombieScript : MonoBehaviour {
 		GUI.color = colorDefault;
 		GUI.Label (new Rect (-10, 50 + renderings, 308, 50), "SHOW FPS  ", myOptions);
 		toggleBoolFPS = GUI.Toggle (new Rect (200, 43 + renderings, 18, 18), toggleBoolFPS, string.Empty);
-		if(toggleBoolFPS == boolean) FPS.enabled = true;
+		if(toggleBoolFPS == true) FPS.enabled = true;
 		if(toggleBoolFPS == false) FPS.enabled = false;
 		GUI.Label (new Rect (0, 68 + renderings, 300, 150), "60 FRAMES PER SECOND IS GOOD", myStats);
 		GUI.Label (new Rect (0, 80 + renderings, 300, 150), "LESS MAY AFFECT PLAYER'S EXPERIENCE", myStats);
@@ -1350,7 +1337,7 @@ public class addZombieScript : MonoBehaviour {
 		toggleBoolShowOnClick = GUI.Toggle (new Rect (136, 272 + renderings, 18, 18), toggleBoolShowOnClick, string.Empty);
 		// This is called on every GUI event. It spawns at most one sprite per batch of clicks
 		// since the last call.
-		if(toggleBoolShowOnClick == boolean) CounterClickerZombies ();
+		if(toggleBoolShowOnClick == true) CounterClickerZombies ();
 		//ADJUST MANUALLY
 		GUI.Label (new Rect (0, 320 + renderings, 308, 50), "ADJUST MANUALLY", myOptions);
 		GUI.Label (new Rect (0, 340 + renderings, 308, 50), "THE NUMBER MAX OF", myOptions);
@@ -1393,7 +1380,6 @@ public class addZombieScript : MonoBehaviour {
 		scrollContentHeightUpgrade = nbrUpgrade * 150; //permet d'initialiser la taille du canvas tout en mettant la possibilité de scroll plus on ajoute d4upgrade
 		//BOUCLE FOR
 		string upName = string.Empty;
-		string upTooltip = "upgradeHover";
 		int upActualLevel = 0;
 		bool upBought = false;
 		double upPrice = 0;
@@ -1442,7 +1428,7 @@ public class addZombieScript : MonoBehaviour {
 		};
 		
 		//ONETIMEPLAY
-		int reachedValueArray = 0;
+		int reachedValue = 0;
 		// gameHasStarded is set true on the first GUI pass. initialStep stays false until the
 		// count reaches 10, and with it the save flag that decides whether the next start loads.
 		if(gameHasStarded == false) gameHasStarded = true;
@@ -1450,8 +1436,8 @@ public class addZombieScript : MonoBehaviour {
 		// Unlock checks run after the shop loop, so a newly unlocked shop appears on the next
 		// frame.
 		for (int i = 0; i < nbrShop; i++) {
-			reachedValueArray = (int)this.reachedValueArray[i];
-			if(generalCounter >= reachedValueArray) this.isReachedArray[i] = true;
+			reachedValue = (int)reachedValueArray[i];
+			if(generalCounter >= reachedValue) isReachedArray[i] = true;
 		} 
 		
 		if(gameHasStarded == true){
@@ -1474,7 +1460,6 @@ public class addZombieScript : MonoBehaviour {
 		}
 		
 		//SHOW INDEXES
-		bool tempIsReachedZero = (bool)isReachedArray[0];
 		if(gameHasStarded == true && (bool)isReachedArray[0] == true){ //We can 't use Booleans like that so we have to acces the array values
 			//DESSIN DES CADRES AVEC LE COLORPICKER
 			GUI.color = colorToChange;
@@ -1530,7 +1515,7 @@ public class addZombieScript : MonoBehaviour {
 		}
 		
 		//PANEL RESET
-		if(resetBool == boolean){
+		if(resetBool == true){
 			GUI.skin = skinReset;
 			GUI.Box(new Rect(0, 0, 960, 640), new GUIContent(string.Empty, "invisibleShopBox"));
 			myStyleReset.normal.textColor = greenColor;
