@@ -4,7 +4,7 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
-// One test for each job of ../shared/JOBS.md, run as the player runs it.
+// One test for each job the game offers, run as the player runs it.
 public class JobTests
 {
   static string Title(string screen) => Regex.Match(screen, "label \"(SHOP|UPGRADE|EXTRAS)\" \\d+,18").Groups[1].Value;
